@@ -1,0 +1,166 @@
+/*
+ * Lets the user pick a source database, either by dialog or by drag and drop. The choice is stored
+ * on the shared conversion model and its extension is checked. The view model listens to its own
+ * PropertyChanged: a false HasCorrectInputFileExtension shows error colours and hides Next, and a
+ * true one moves straight to the processing page. RaiseFileExtensionChanged makes sure this
+ * handler also runs when the flag keeps its value.
+ */
+using System.ComponentModel;
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.CodeGenerators;
+using DevExpress.Mvvm.UI;
+using Drametix.GeoDin.Importer.UI.Desktop.Models;
+using Drametix.GeoDin.Importer.UI.Desktop.ViewModels.Abstract;
+
+namespace Drametix.GeoDin.Importer.UI.Desktop.ViewModels;
+
+[GenerateViewModel]
+public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextCommand, Abstract.IFilesDropped
+{
+    protected IOpenFileDialogService OpenFileDialogService
+    {
+        get { return GetService<IOpenFileDialogService>() ?? throw new InvalidOperationException(); }
+    }
+
+    private void MainViewModel_PropertyChanged(object? sender, PropertyChangedEventArgs e)
+    {
+        if (e.PropertyName != nameof(HasCorrectInputFileExtension))
+        {
+            return;
+        }
+
+        if (!HasCorrectInputFileExtension)
+        {
+            OpenFileBackgroundColor = "#F6DEDF";
+            OpenFileForegroundColor = "#F91C1C";
+            ShowNext = false;
+        }
+        else
+        {
+            OpenFileBackgroundColor = "#F0F0F0";
+            OpenFileForegroundColor = "#010305";
+            // A valid file moves on here without any Next click, so ShowNext is only ever set to
+            // false in this class.
+            NavigateTo("ProcessDataPage");
+        }
+    }
+
+    [GenerateProperty] private string _title = "Select a gINT database input file";
+
+    [GenerateProperty] private string _openFileBackgroundColor = "#F0F0F0";
+
+    [GenerateProperty] private string _openFileForegroundColor = "#010305";
+
+    [GenerateProperty] private string _openFileText = "Must be .mdb, .gpj or .accdb format.";
+
+    private readonly string[] _inputFileExtensions = [".gpj", ".accdb", ".mdb"];
+
+    /// <summary>
+    /// FilterIndex is one-based, so 1 preselects the first filter entry, the .gpj files.
+    /// </summary>
+    private readonly int _filterIndex = 1;
+
+    [GenerateProperty] private IFileInfo? _inputFileName;
+
+    [GenerateProperty] private IFileInfo? _outputFileName;
+    [GenerateProperty] private bool _hasCorrectInputFileExtension;
+    private bool _dialogResult;
+
+    public DropFileViewModel()
+    {
+        PropertyChanged += MainViewModel_PropertyChanged;
+
+        ShowCancel = false;
+        ShowNext = false;
+        AllowFileDrop = true;
+    }
+
+    [GenerateCommand]
+    public void ViewLoaded()
+    {
+        // Clears any earlier conversion, so coming back to this page starts a fresh one.
+        Model.Reset();
+        ShowOpenFileButton(true);
+        ShowSaveFileButton(false);
+        ShowTryAgainButton(false);
+        ShowNext = false;
+        ParentViewModel.NextButtonText = "Next";
+        ParentViewModel.NextButtonBackgroundColor = Invariants.Default.DefaultColor;
+        ParentViewModel.BackButtonBackgroundColor = Invariants.Default.DefaultColor;
+    }
+
+    public bool CanGoForward => true;
+
+    public void OnGoForward(CancelEventArgs e)
+    {
+        GoForward();
+    }
+
+    private void GoForward()
+    {
+        NavigateTo("ProcessDataPage");
+    }
+
+    public void OnFilesDropped(string[] files)
+    {
+        // Only the first dropped path is used, and an empty drop changes nothing.
+        var fname = files.FirstOrDefault();
+
+        if (fname is null)
+        {
+            return;
+        }
+
+        InputFileName = new FileInfoWrapper(new FileInfo(fname));
+
+        Model.SourceFileName = InputFileName;
+
+        // Takes the text after the last dot: C:\data\site.gpj gives gpj, and
+        // ".gpj".EndsWith("gpj") accepts it. A name with no dot, such as borehole, gives the whole
+        // name, and no entry ends with that.
+        var extension = InputFileName.GetFullName().Split('.').Last();
+
+        bool hasCorrectInputFileExtension = !string.IsNullOrWhiteSpace(extension)
+                                            && _inputFileExtensions.Any(x => x.EndsWith(extension));
+
+        var prevState = HasCorrectInputFileExtension;
+        HasCorrectInputFileExtension = hasCorrectInputFileExtension;
+
+        RaiseFileExtensionChanged(hasCorrectInputFileExtension, prevState);
+    }
+
+    public void OpenInputFile()
+    {
+        OpenFileDialogService.Filter = "gINT DB Files (*.gpj)|*.gpj|SQL Files (.mdb)|*.mdb|Access DB Files (.accdb)|*.accdb";
+        OpenFileDialogService.FilterIndex = _filterIndex;
+
+        _dialogResult = OpenFileDialogService.ShowDialog();
+
+        if (!_dialogResult)
+        {
+            return;
+        }
+
+        InputFileName = OpenFileDialogService.Files.First();
+
+        Model.SourceFileName = InputFileName;
+
+        var prevState = HasCorrectInputFileExtension;
+        // Relies on the dialog filter to offer only accepted types, so the extension is not
+        // checked on this path.
+        HasCorrectInputFileExtension = true;
+
+        RaiseFileExtensionChanged(HasCorrectInputFileExtension, prevState);
+    }
+
+    private void RaiseFileExtensionChanged(bool currentState, bool prevState)
+    {
+        // The generated setter raises PropertyChanged only when the value changes. A second valid
+        // file after a first leaves the flag unchanged, so it is raised here by hand and the
+        // handler still navigates or shows the error.
+        if (currentState == prevState)
+        {
+            RaisePropertyChanged(nameof(HasCorrectInputFileExtension));
+        }
+    }
+}
