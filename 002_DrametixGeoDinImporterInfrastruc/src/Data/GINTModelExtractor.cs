@@ -33,7 +33,7 @@ public partial class GINTModelExtractor : IGINTModelExtractor, IDataVerifier, ID
     private Action<GEntity>? _entityAddedCallback;
     private Action<Dictionary<string, dynamic?>>? _objectAddedCallback;
     private IMappingModel? _mappingModel;
-    private PropertyMap _propertyMap = new PropertyMap ();
+    private PropertyMap _propertyMap = PropertyMap.Create ();
 
     /// <summary>
     /// Chains with a new ConnectionStringBuilder, which starts from the Defaults provider and data
@@ -42,6 +42,11 @@ public partial class GINTModelExtractor : IGINTModelExtractor, IDataVerifier, ID
     public GINTModelExtractor () : this(new ConnectionStringBuilder ())
     {
 
+    }
+
+    public GINTModelExtractor (IConnectionStringBuilder connectionStringBuilder)
+    {
+        _connectionStringBuilder = connectionStringBuilder;
     }
 
     /// <inheritdoc/>
@@ -168,7 +173,7 @@ public partial class GINTModelExtractor : IGINTModelExtractor, IDataVerifier, ID
                     entity.Properties.Add (new GMetaProperty (columnName, GetDataType (dataType!), GetClrType (dataType!), false, null, isNullable));
                     hasObjects = true;
 
-                    var val = reader.GetValue (columnName);
+                    var val = reader [columnName];
 
                     // DBNull and blank or whitespace text are both stored as null.
                     if (val is DBNull || string.IsNullOrWhiteSpace (val.ToString ()))

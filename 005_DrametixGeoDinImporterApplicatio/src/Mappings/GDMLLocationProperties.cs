@@ -1065,7 +1065,7 @@ public class GDMLLocationProperties : IPropertyMap, IPropertyGetValue<Location> 
 			"STATNUMB" => string.IsNullOrWhiteSpace(values.StationNumber) ? GetDefaultValue(fieldName) : values.StationNumber,
 			"CPTFNAME" => string.IsNullOrWhiteSpace(values.CPTAsciiFileName) ? GetDefaultValue(fieldName) : values.CPTAsciiFileName,
 			"LAWATERL" => values.LiquefactionWaterLevel is null ? GetDefaultValue(fieldName) : ConversionHelper.ToDoubleString(values.LiquefactionWaterLevel),
-			"CPTPATH" => string.IsNullOrWhiteSpace(values.Description) ? GetDefaultValue(fieldName) : values.Description,
+			"CPTPATH" => string.IsNullOrWhiteSpace(values.CPTAsciiFilesPath) ? GetDefaultValue(fieldName) : values.CPTAsciiFilesPath,
 			"CPTPROCESS" => string.IsNullOrWhiteSpace(values.CPTProcessedFilesPath) ? GetDefaultValue(fieldName) : values.CPTProcessedFilesPath,
 			"DRILLER" => string.IsNullOrWhiteSpace(values.Driller) ? GetDefaultValue(fieldName) : values.Driller,
 			"GEODINGUID" => GetDefaultValue(fieldName),

@@ -12,13 +12,13 @@ using Drametix.GeoDin.Importer.Domain.ValueObjects;
 
 namespace Drametix.GeoDin.Importer.Application.Mappings;
 
-public class GINTDataMappingModel : IMappingModel
+public partial class GINTDataMappingModel : IMappingModel
 {
     /// <summary>
     /// Shared instance used by PropertyMap.Create() when no model is given; the Remove methods
     /// change Source in place, so every holder of this instance sees those changes.
     /// </summary>
-    public static readonly GINTDataMappingModel Default = new GINTDataMappingModel();
+    public static readonly GINTDataMappingModel Default = CreateDefault();
     /// <summary>
     /// Each key is a source entity with Default and Custom names, and its set holds that entity's
     /// field elements.
@@ -165,8 +165,8 @@ public class GINTDataMappingModel : IMappingModel
         }
 
         // The source field must appear as a default field name in some entity, and then, under
-        // that entity's custom name, as a custom field name as well.
-        return TryGetCustomSourceEntityNameForSourceField( sourceField, out var entityName ) && ContainsSourceField( entityName, sourceField );
+        // that entity's custom name, by its custom field name as well.
+        return TryGetCustomSourceEntityNameForSourceField( sourceField, out var entityName ) && ContainsSourceField( entityName, GetCustomSourceFieldName( sourceField ) );
     }
 
     #endregion

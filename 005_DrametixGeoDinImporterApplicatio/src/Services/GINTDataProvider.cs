@@ -55,13 +55,15 @@ public class GINTDataProvider : IGINTModelProvider
             .WithObjectAddedCallback(o => { ObjectAdded?.Invoke(this, o); })
             .Build();
 
-        // Validation errors are read after Build, and each missing table or column goes on its own
-        // line under the heading message.
+        // Validation errors are read after Build, and each table with missing required columns
+        // goes on its own line under the heading message, followed by those columns.
         return Task.FromResult(_extractor.HasValidationErrors
             ? Result.Failure<GDataModel>("Some tables or columns requested are missing." +
                                          Environment.NewLine + string.Join(
                                              Environment.NewLine,
-                                             _extractor.ValidationErrors))
+                                             _extractor.ValidationErrors
+                                                 .Where(table => table.Value.Any(column => column.Value))
+                                                 .Select(table => $"{table.Key}: {string.Join(", ", table.Value.Where(column => column.Value).Select(column => column.Key))}")))
             : Result.Success(model));
     }
 }

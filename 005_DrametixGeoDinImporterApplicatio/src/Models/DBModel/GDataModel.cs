@@ -6,6 +6,7 @@ using CSharpFunctionalExtensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json.Serialization;
 
 namespace Drametix.GeoDin.Importer.Application.Models.DBModel;
 
@@ -25,6 +26,7 @@ public class GDataModel
         return Entities.FirstOrDefault(x => x.Name == name);
     }
 
+    [JsonIgnore]
     public Action<GEntity> OnEntityAdded { get; init; }
 
     public void AddEntity(GEntity entity)

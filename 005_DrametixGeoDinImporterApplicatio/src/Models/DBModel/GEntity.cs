@@ -5,6 +5,7 @@
 using CSharpFunctionalExtensions;
 using System;
 using System.Collections.Generic;
+using System.Text.Json.Serialization;
 
 namespace Drametix.GeoDin.Importer.Application.Models.DBModel;
 
@@ -21,6 +22,7 @@ public class GEntity
 
     public HashSet<GMetaProperty> Properties { get; init; } = [];
 
+    [JsonIgnore]
     public Action<Dictionary<string, object>> OnObjectAdded { get; init; }
 
     public void AddObject(Dictionary<string, object> obj)

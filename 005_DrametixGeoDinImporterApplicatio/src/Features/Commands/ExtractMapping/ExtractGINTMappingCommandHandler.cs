@@ -18,12 +18,12 @@ public class ExtractGINTMappingCommandHandler : IRequestHandler<ExtractGINTMappi
     }
 
     /// <summary>
-    /// Always returns Success with a FileInfo built from the requested path.
+    /// Returns Success with a FileInfo built from the requested path once the file is written.
     /// </summary>
-    public Task<Result<FileInfo>> Handle( ExtractGINTMappingCommand request, CancellationToken cancellationToken )
+    public async Task<Result<FileInfo>> Handle( ExtractGINTMappingCommand request, CancellationToken cancellationToken )
     {
-        _fileSystem.WriteToJsonFileAsync( request.OutputFileName, request.MappingModel );
+        await _fileSystem.WriteToJsonFileAsync( request.OutputFileName, request.MappingModel );
 
-        return Task.FromResult( Result.Success( new FileInfo( request.OutputFileName ) ) );
+        return Result.Success( new FileInfo( request.OutputFileName ) );
     }
 }

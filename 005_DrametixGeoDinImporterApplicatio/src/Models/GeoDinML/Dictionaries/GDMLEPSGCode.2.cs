@@ -13,7 +13,7 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML.Dictionaries;
 /// <summary>
 /// Defines the coordinate encoding systems
 /// </summary>
-public partial struct GDMLEPSGCode : IEquatable<GDMLEPSGCode>
+public partial record struct GDMLEPSGCode : IEquatable<GDMLEPSGCode>
 {
     /// <summary>
     /// Yields 3989 entries in the order they are written. The entries follow ordinal,

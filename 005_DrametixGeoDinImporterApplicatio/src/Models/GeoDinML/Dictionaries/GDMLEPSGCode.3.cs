@@ -6,7 +6,7 @@ using Drametix.GeoDin.Importer.Domain.Algorithms;
 
 namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML.Dictionaries;
 
-public partial record struct GDMLEPSGCode(string Code, string Name)
+public partial record struct GDMLEPSGCode
 {
     private static readonly Dictionary<string, GDMLEPSGCode?> cache = new();
 

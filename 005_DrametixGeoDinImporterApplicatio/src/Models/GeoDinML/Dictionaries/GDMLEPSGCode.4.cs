@@ -3,11 +3,8 @@
  * text.
  */
 namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML.Dictionaries;
-public partial struct GDMLEPSGCode : IEquatable<GDMLEPSGCode>
+public partial record struct GDMLEPSGCode : IEquatable<GDMLEPSGCode>
 {
-    public string Code { get; set; }
-    public string Name { get; set; }
-
     internal static string ToMatchText(GDMLEPSGCode item)
     {
         return item.Code + " " + item.Name;
