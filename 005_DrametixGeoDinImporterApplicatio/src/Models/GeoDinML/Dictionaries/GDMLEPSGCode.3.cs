@@ -18,7 +18,8 @@ public partial record struct GDMLEPSGCode
 
     public static GDMLEPSGCode? GetFirstByName(string value)
     {
-        return GetAll().FirstOrDefault(x => x.Name == value);
+        // Null when no entry has this name.
+        return GetAll().Where(x => x.Name == value).Cast<GDMLEPSGCode?>().FirstOrDefault();
     }
 
     public static GDMLEPSGCode? FindBestMatch(string value)
@@ -28,7 +29,8 @@ public partial record struct GDMLEPSGCode
         if (cache.ContainsKey(value)) return cache[value];
 
         var headers = GetAll().Select(x => x.Name).ToArray();
-        var match = GetAll().FirstOrDefault(x => x.Name == BestMatchFinder.FindBestMatch(value, headers));
+        var bestName = BestMatchFinder.FindBestMatch(value, headers);
+        var match = GetAll().Where(x => x.Name == bestName).Cast<GDMLEPSGCode?>().FirstOrDefault();
         cache.Add(value, match);
         return match;
     }
