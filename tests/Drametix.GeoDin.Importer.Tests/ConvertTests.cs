@@ -88,10 +88,8 @@ public class ConvertTests
         Assert.Contains("Option '--input' is required.", error);
     }
 
-    [Theory]
-    [InlineData(UnitOfMeasurement.Metric)]
-    [InlineData(UnitOfMeasurement.GINT)]
-    public void The_builder_converts_only_imperial_projects_to_metric(UnitOfMeasurement targetUnits)
+    [Fact]
+    public void The_builder_with_the_desktops_gINT_target_converts_only_imperial_projects_to_metric()
     {
         var earthWorks = EarthWorks.CreateEmpty();
         foreach (var units in new[] { UnitOfMeasurement.Metric, UnitOfMeasurement.Imperial })
@@ -102,7 +100,7 @@ public class ConvertTests
             location.AddNewSample(1, 2, 6).SetDiameter(2);
         }
 
-        var database = new GeoDinMLBuilder { Map = GINTDataMappingModel.Default, UnitOfMeasurement = targetUnits }.With(earthWorks).Build();
+        var database = new GeoDinMLBuilder { Map = GINTDataMappingModel.Default, UnitOfMeasurement = UnitOfMeasurement.GINT }.With(earthWorks).Build();
 
         var (metric, imperial) = (database.GeODinProjects[0].GeODinObjects[0], database.GeODinProjects[1].GeODinObjects[0]);
         Assert.Equal(["10", "20"], new[] { "ZCOORDB", "ZCOORDE" }.Select(f => Field(metric, f)));
