@@ -52,7 +52,7 @@ public partial class ImportedViewModel : WizardViewModel,
 
     private void GoForward()
     {
-        NavigateTo("ConvertDataPage");
+        NavigateTo("ProcessDataPage");
     }
 
     [GenerateCommand]

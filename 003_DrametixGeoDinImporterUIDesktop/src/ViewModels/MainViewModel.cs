@@ -55,9 +55,7 @@ public partial class MainViewModel : IDataErrorInfo,
     public async void ViewLoaded()
     {
         // add mappingmodel
-        ConversionModel conversionModel = new();
-
-        conversionModel.MappingModel = await _fileSystem.LoadMappingModel();
+        ConversionModel conversionModel = new() { MappingModel = await _fileSystem.LoadMappingModel() };
 
         // Assigned only after the mapping model has loaded, so the first page always receives a
         // model with its mapping set.

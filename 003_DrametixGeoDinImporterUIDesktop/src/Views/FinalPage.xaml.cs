@@ -19,9 +19,16 @@ public partial class FinalPage : UserControl {
 
     FinalPageViewModel? ViewModel => (FinalPageViewModel)DataContext;
 
-    private void PlayButton_Click(object sender, RoutedEventArgs e) { }
+    private void PlayButton_Click(object sender, RoutedEventArgs e) {
+        VideoPlayer.Play();
+    }
 
+    /// <summary>
+    /// The page's player stops and the full-screen window goes on from where it was.
+    /// </summary>
     private void VideoPlayer_OnRequestFullScreen(object sender, EventArgs e) {
+        VideoPlayer.Pause();
+        OpenFullScreenVideoWindow(VideoPlayer.Source, VideoPlayer.Position);
     }
 
     private void OpenFullScreenVideoWindow(Uri videoSource, TimeSpan position) {
@@ -54,5 +61,7 @@ public partial class FinalPage : UserControl {
     }
 
     private void WatchVideoClick(object sender, RoutedEventArgs e) {
+        VideoPlayer.Stop();
+        OpenFullScreenVideoWindow(VideoPlayer.Source, TimeSpan.Zero);
     }
 }
