@@ -149,10 +149,10 @@ public sealed class OleDbCommand(string commandText, OleDbConnection connection)
 
     private static object ToValue(JsonElement value, Type type)
     {
-        if (type == typeof(string)) return value.ValueKind == JsonValueKind.String ? value.GetString()! : value.GetRawText();
         if (type == typeof(bool)) return value.ValueKind == JsonValueKind.Number ? value.GetInt32() != 0 : value.GetBoolean();
-        if (type == typeof(DateTime)) return DateTime.Parse(value.GetString()!, CultureInfo.InvariantCulture);
         var text = value.ValueKind == JsonValueKind.String ? value.GetString()! : value.GetRawText();
+        if (type == typeof(string)) return text;
+        if (type == typeof(DateTime)) return DateTime.Parse(text, CultureInfo.InvariantCulture);
         return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
     }
 }

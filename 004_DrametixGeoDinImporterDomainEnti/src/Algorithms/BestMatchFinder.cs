@@ -13,13 +13,14 @@ public static class BestMatchFinder
     public static string? FindBestMatch(string text, IEnumerable<string> candidates)
     {
         var words = Words(text);
+        var lowerText = text.ToLowerInvariant();
         string? best = null;
         var bestScore = MinimumScore;
         foreach (var candidate in candidates)
         {
             var candidateWords = Words(candidate);
             var shared = words.Length == 0 ? 0 : words.Count(candidateWords.Contains) / (double)words.Length;
-            var score = (shared + Similarity(text.ToLowerInvariant(), candidate.ToLowerInvariant())) / 2;
+            var score = (shared + Similarity(lowerText, candidate.ToLowerInvariant())) / 2;
             if (score > bestScore || (score == bestScore && best is null))
             {
                 best = candidate;
