@@ -140,10 +140,10 @@ public sealed class Lithology
         var layers = GroundLayers.ToList();
         for (int i = 0; i < layers.Count - 1; i++)
         {
-            // Compares each layer's end with the next layer's start minus 1.0, within 0.001. An
-            // end of 4.0 followed by a start of 5.0 passes, and a start of 4.0 fails. An empty
-            // lithology is never valid.
-            if (Math.Abs(layers[i].DepthEnd - (layers[i + 1].DepthStart - 1.0)) > 0.001)
+            // Compares each layer's end with the next layer's start, within 0.001. An end of 4.0
+            // followed by a start of 4.0 passes, and a start of 5.0 fails. An empty lithology is
+            // never valid.
+            if (Math.Abs(layers[i].DepthEnd - layers[i + 1].DepthStart) > 0.001)
             {
                 return false;
             }

@@ -135,8 +135,8 @@ public sealed class Location
         for (int i = 0; i < samples.Count - 1; i++)
         {
             // With samples sorted by start, each RecoveryTo must lie within 0.001 of the next
-            // RecoveryFrom minus 1.0. A location with no samples is invalid.
-            if (Math.Abs(samples[i].RecoveryTo - (samples[i + 1].RecoveryFrom - 1.0)) > 0.001)
+            // RecoveryFrom. A location with no samples is invalid.
+            if (Math.Abs(samples[i].RecoveryTo - samples[i + 1].RecoveryFrom) > 0.001)
             {
                 return false;
             }

@@ -96,8 +96,7 @@ public sealed class Sample
 
     public Sample SetType(string value)
     {
-        TestMethod = value;
-        Type = "";
+        Type = value;
         return this;
     }
 

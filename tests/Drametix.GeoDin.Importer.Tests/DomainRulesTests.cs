@@ -1,3 +1,4 @@
+using System.Text.Json;
 using Drametix.GeoDin.Importer.Application.Services;
 using Drametix.GeoDin.Importer.Domain.Algorithms;
 using Drametix.GeoDin.Importer.Domain.Entities;
@@ -15,6 +16,16 @@ public class DomainRulesTests
     public void Imperial_values_convert_to_the_fields_metric_unit(string field, double value, double expected)
     {
         Assert.Equal(expected, ConversionHelper.ConvertToMetricValue(field, value), 9);
+    }
+
+    [Fact]
+    public void A_json_null_converts_to_no_value()
+    {
+        var jsonNull = JsonDocument.Parse("null").RootElement;
+
+        Assert.Null(ConversionHelper.ConvertToDoubleOrNull(jsonNull));
+        Assert.Null(ConversionHelper.ConvertToDateTimeOrNull(jsonNull));
+        Assert.Equal(0, ConversionHelper.ConvertToDouble(jsonNull));
     }
 
     [Fact]
@@ -50,6 +61,10 @@ public class DomainRulesTests
 
         Assert.Throws<DomainException>(() => lithology.AddNewGroundLayer("", "GW", 1.5, 3));
         Assert.Equal([1d, 2d], lithology.GroundLayers.Select(layer => layer.DepthStart));
+        Assert.True(lithology.IsProfileValid());
+
+        lithology.AddNewGroundLayer("", "GW", 4, 5);
+        Assert.False(lithology.IsProfileValid());
     }
 
     [Fact]
@@ -63,6 +78,9 @@ public class DomainRulesTests
 
         Assert.Equal(1.5, sample.RecoveryTo);
         Assert.Throws<DomainException>(() => location.AddNewSample(1.2, 1.4, 20));
+        Assert.True(location.IsProfileValid());
+        location.AddNewSample(3, 3.5, 50);
+        Assert.False(location.IsProfileValid());
 
         project.UnitOfMeasurement = UnitOfMeasurement.Imperial;
         Assert.Equal(2.5, location.CreateNewSample(2, null, 6).RecoveryTo);
