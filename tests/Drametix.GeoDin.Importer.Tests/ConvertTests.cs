@@ -26,6 +26,7 @@ public class ConvertTests
         Assert.Equal(["Sand", "Clay"], Layers(bh1).Select(l => l.P04ST));
         Assert.Equal(["1", "2"], bh1.GeODinSamples.Select(s => s.GeneralData.Single(f => f.FieldName == "RECID").Value));
         Assert.Equal("1.45", bh1.GeODinSamples[0].GeneralData.Single(f => f.FieldName == "INVZEND").Value);
+        Assert.Equal(["SPT", "-"], bh1.GeODinSamples.Select(s => s.GeneralData.Single(f => f.FieldName == "SAMPTYPE").Value));
         Assert.Equal(File.ReadAllText(file).Trim('\uFEFF'), Serialize(database));
     }
 
@@ -37,6 +38,16 @@ public class ConvertTests
         var bh1 = Load(Path.Combine(directory, "x.geodinml")).GeODinProjects[0].GeODinObjects[0];
         Assert.Equal(["3.05", "6.1", "101.6"], new[] { "ZCOORDB", "ZCOORDE", "BORDIAMETR" }.Select(f => Field(bh1, f)));
         Assert.Equal("114.3", bh1.GeODinSamples[0].GeneralData.Single(f => f.FieldName == "INVLENGTH").Value);
+    }
+
+    [Fact]
+    public void Convert_reads_a_database_without_its_optional_columns()
+    {
+        var (_, _, directory) = Cli.Run("convert", "--input", Cli.Data("optional.mdb"));
+
+        var project = Assert.Single(Load(Path.Combine(directory, "optional.geodinml")).GeODinProjects);
+        Assert.Equal(["", ""], project.GeODinObjects.Select(o => Field(o, "SHORTNAME")));
+        Assert.Equal(["45", "50"], project.GeODinObjects[0].GeODinSamples.Select(s => s.GeneralData.Single(f => f.FieldName == "INVLENGTH").Value));
     }
 
     [Fact]

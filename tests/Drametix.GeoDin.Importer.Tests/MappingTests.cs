@@ -1,4 +1,5 @@
 using Drametix.GeoDin.Importer.Application.Mappings;
+using Drametix.GeoDin.Importer.Application.Models.GeoDinML;
 using Drametix.GeoDin.Importer.Application.Models.GeoDinML.Dictionaries;
 using Drametix.GeoDin.Importer.Domain.ValueObjects;
 using Drametix.GeoDin.Importer.Infrastructure.IO;
@@ -46,11 +47,31 @@ public class MappingTests
         Assert.Equal("25832", GDMLEPSGCode.FindBestMatch("ETRS89 UTM zone 32N")?.Code);
         Assert.Null(GDMLEPSGCode.GetFirstByName("UTM 32"));
     }
+
+    [Fact]
+    public void Ground_materials_are_found_by_a_shared_or_an_own_code()
+    {
+        Assert.Equal(GDMLGroundMaterial.Clay, GDMLGroundMaterial.GetByCode("c"));
+        Assert.Equal(GDMLGroundMaterial.Conglomerate, GDMLGroundMaterial.GetByCode("cgl"));
+    }
+
+    [Fact]
+    public void A_column_mapped_to_the_drilling_fluid_field_counts_as_mapped()
+    {
+        var map = new GINTDataMappingModel
+        {
+            Source = GINTDataMappingModel.Default.Source,
+            Target = new Dictionary<string, string>(GINTDataMappingModel.Default.Target) { ["DRILLFLUID"] = "Drilling_Method" },
+        };
+
+        Assert.True(new GDMLLocationProperties { Map = map }.IsFieldMapped("DRILLFLUID"));
+    }
 }
 
 /// <summary>
 /// The mapping the aliased test database (tests/data/site-alias.json) needs: the POINT table and
-/// four columns under other names, and one ground-type lookup row.
+/// four columns under other names, and ground-type lookup rows, one of them with a soil code that
+/// no material has.
 /// </summary>
 internal static class Mappings
 {
@@ -65,7 +86,8 @@ internal static class Mappings
             Target = GINTDataMappingModel.Default.Target,
             DefaultValues = GINTDataMappingModel.Default.DefaultValues,
             FieldValueLookup = GINTDataMappingModel.Default.FieldValueLookup,
-            GroundTypeLookup = [new GroundTypeLookupInfo { SourceMaterialGraphic = "SP", SourceMaterialDescription = "Sand", TargetDictionary = "ASTM", TargetGroundTypeID = "3", TargetSoilCode = "s" }],
+            GroundTypeLookup = [new GroundTypeLookupInfo { SourceMaterialGraphic = "SP", SourceMaterialDescription = "Sand", TargetDictionary = "ASTM", TargetGroundTypeID = "3", TargetSoilCode = "s" },
+                new GroundTypeLookupInfo { SourceMaterialGraphic = "XX", SourceMaterialDescription = "Unknown", TargetDictionary = "ASTM", TargetGroundTypeID = "3", TargetSoilCode = "xx" }],
         };
         var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "alias-mapping.json");
         await new FileSystem().WriteToJsonFileAsync(file, model);

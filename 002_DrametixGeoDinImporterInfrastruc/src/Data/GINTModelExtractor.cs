@@ -3,8 +3,9 @@
  * mapping, and fills a GDataModel with one entity per table and one object per row. The mapping
  * must be registered through WithMappingModel or ExtractFrom, and a connection string set through
  * WithDatabaseFile or WithConnectionString, before Verify or Build runs. Verify records missing
- * expected columns in ValidationErrors, and Build reads no rows while that dictionary holds any
- * table. Callbacks set beforehand are handed to the model and to each entity as they are created.
+ * expected columns in ValidationErrors, and Build reads no rows while that dictionary holds a
+ * missing required column. Callbacks set beforehand are handed to the model and to each entity as
+ * they are created.
  */
 using Drametix.GeoDin.Importer.Application.Mappings;
 using Drametix.GeoDin.Importer.Application.Models.DBModel;
@@ -116,10 +117,9 @@ public partial class GINTModelExtractor : IGINTModelExtractor, IDataVerifier, ID
             Verify();
         }
 
-        // Any table left in the errors, even one with only optional misses, stops the read and
-        // returns an empty model. Without ValidateFirst the errors were just cleared, so reading
-        // proceeds.
-        if (ValidationErrors.Count > 0)
+        // A missing required column stops the read and returns an empty model; optional misses do
+        // not. Without ValidateFirst the errors were just cleared, so reading proceeds.
+        if (HasValidationErrors)
             return dataModel;
 
         using var connection = new OleDbConnection (_connectionString);
@@ -136,8 +136,8 @@ public partial class GINTModelExtractor : IGINTModelExtractor, IDataVerifier, ID
             // database are never reached.
             if (!_schema.ContainsKey (tableName))
                 continue;
-            var command = new OleDbCommand ("SELECT * from [" + tableName + "]", connection);
-            var reader = command.ExecuteReader ();
+            using var command = new OleDbCommand ("SELECT * from [" + tableName + "]", connection);
+            using var reader = command.ExecuteReader ();
 
             var entity = new GEntity
             {

@@ -140,7 +140,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
             // Recovered_Length goes through GetValue, so an unmapped field or a null value yields
             // null and the sample is dropped. For example, 0.45 builds a sample, while 0 or null
             // returns null.
-            double? recoveredLength = ConversionHelper.ConvertToDoubleOrNull(GetValue<double?>(obj, "SAMPLING", "Recovered_Length",null));
+            double? recoveredLength = ConversionHelper.ConvertToDoubleOrNull(GetValue<object?>(obj, "SAMPLING", "Recovered_Length",null));
 
             if (recoveredLength is null or 0)
             {
@@ -151,7 +151,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
 
             string? type = obj[GetCustomSourceFieldName("Sample_Type")] as string;
             double? drivenLength = ConversionHelper.ConvertToDoubleOrNull(obj[GetCustomSourceFieldName("Driven_Length")]);
-            double? diameter = ConversionHelper.ConvertToDoubleOrNull(obj[GetCustomSourceFieldName("Sample_Diameter")]);
+            double? diameter = ConversionHelper.ConvertToDoubleOrNull(obj.GetValueOrDefault(GetCustomSourceFieldName("Sample_Diameter")));
 
             sample.SetDiameter(diameter);
             sample.SetType(type);
@@ -361,8 +361,8 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
                 throw new Domain.Exceptions.DomainException("Invalid point id.");
             }
 
-            // A null short name falls back to the mapping's SHORTNAME default.
-            string name = pointObject[GetCustomSourceFieldName("ShortName")]?.ToString() ?? GetDefaultValue("SHORTNAME");
+            // A null or missing short name falls back to the mapping's SHORTNAME default.
+            string name = pointObject.GetValueOrDefault(GetCustomSourceFieldName("ShortName"))?.ToString() ?? GetDefaultValue("SHORTNAME");
             Location location = project.CreateNewLocation(id, name);
 
             // Each setter below checks its own fields and returns early when they are absent, so a
@@ -394,8 +394,8 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
             Project project = _product.CreateNewProject(title, manager, projectNumber!);
             project.Manager = manager;
             // Unlike the fields around it, Location is read straight from the row without a
-            // mapping check, with LOCAREA as the fallback only for a null value.
-            project.LocationArea = projectRow[GetCustomSourceFieldName("Location")]?.ToString() ?? GetDefaultValue("LOCAREA");
+            // mapping check, with LOCAREA as the fallback for a null value or a missing column.
+            project.LocationArea = projectRow.GetValueOrDefault(GetCustomSourceFieldName("Location"))?.ToString() ?? GetDefaultValue("LOCAREA");
             project.Title = title;
             project.City = GetValue(projectRow, "PROJECT", "City", GetDefaultValue("CITY"));
             project.Country = GetValue(projectRow, "PROJECT", "Country", GetDefaultValue("COUNTRY"));
@@ -429,7 +429,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
         {
             bool isComment = false;
 
-            if (ContainsSourceField("LITHOLOGY", "Comment"))
+            if (ContainsSourceField("LITHOLOGY", "Comment", data))
             {
                 // Convert.ToBoolean accepts "True" or "False" in any letter case and returns false
                 // for a null string. Any other text throws a FormatException, which ends the
@@ -479,7 +479,8 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
 
         /// <summary>
         /// The row is read only when the mapping knows the field for that entity, so an unmapped
-        /// field never touches the row. A null value also falls back to defaultValue.
+        /// field never touches the row. A null value or a column missing from the row also falls
+        /// back to defaultValue.
         /// </summary>
         private string GetValue(IReadOnlyDictionary<string, object> obj, string defaultEntityName, string defaultFieldName, string defaultValue)
         {
@@ -487,7 +488,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
 
             if (ContainsSourceField(defaultEntityName, defaultFieldName))
             {
-                fieldValue = obj[GetCustomSourceFieldName(defaultFieldName)]?.ToString() ?? defaultValue;
+                fieldValue = obj.GetValueOrDefault(GetCustomSourceFieldName(defaultFieldName))?.ToString() ?? defaultValue;
             }
 
             return fieldValue;
@@ -501,7 +502,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
             {
                 // This is a direct cast of the stored object, so the boxed value must already be
                 // of type T or its nullable form.
-                T value = (T)obj[GetCustomSourceFieldName(defaultFieldName)];
+                T value = (T)obj.GetValueOrDefault(GetCustomSourceFieldName(defaultFieldName))!;
                 fieldValue = value ?? defaultValue;
             }
 

@@ -57,7 +57,7 @@ public class GDMLLocationProperties : IPropertyMap, IPropertyGetValue<Location> 
 			"DRILLDATET" => Map.IsTargetFieldMapped("DRILLDATET"),
 			"BORDIAMETR" => Map.IsTargetFieldMapped("BORDIAMETR"),
 			"LOCDESC" => Map.IsTargetFieldMapped("LOCDESC"),
-			"DRILLFLUID" => Map.IsTargetFieldMapped("DRILFLUID"),
+			"DRILLFLUID" => Map.IsTargetFieldMapped("DRILLFLUID"),
 			"STATWLEVEL" => Map.IsTargetFieldMapped("STATWLEVEL"),
 			"CPTARATIO" => Map.IsTargetFieldMapped("CPTARATIO"),
 			"LOGGER" => Map.IsTargetFieldMapped("LOGGER"),

@@ -66,7 +66,7 @@ public partial class GINTDataMappingModel
             [ "PENETR" ] = COL_DRIVEN_LENGTH,
             [ "INVPEN" ] = COL_DRIVEN_LENGTH,
             [ "SAMPDIAM" ] = COL_SAMPLE_DIAMETER,
-            [ "TESTTYPE" ] = COL_SAMPLE_TYPE,
+            [ "SAMPTYPE" ] = COL_SAMPLE_TYPE,
         },
         DefaultValues = new Dictionary<string, string>
         {

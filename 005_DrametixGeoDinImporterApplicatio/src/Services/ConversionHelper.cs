@@ -135,13 +135,13 @@ public static class ConversionHelper
     {
         // A JsonElement is first deserialized from its raw text into the target type, so it
         // converts the same way as an already boxed value.
-        if (value is JsonElement element) value = ToObject<DateTime>(element);
+        if (value is JsonElement element) value = ToObject<DateTime?>(element);
         return value != null ? Convert.ToDateTime(value) : null;
     }
 
     public static double ConvertToDouble(object? value)
     {
-        if (value is JsonElement element) value = ToObject<double>(element);
+        if (value is JsonElement element) value = ToObject<double?>(element);
         // A null input becomes 0 rather than an error, and the invariant culture parses a string
         // such as "2.5" with a dot whatever the machine culture.
         return Convert.ToDouble(value ?? 0, CultureInfo.InvariantCulture);
@@ -149,7 +149,7 @@ public static class ConversionHelper
 
     public static double? ConvertToDoubleOrNull(object? value)
     {
-        if (value is JsonElement element) value = ToObject<double>(element);
+        if (value is JsonElement element) value = ToObject<double?>(element);
         // Unlike ConvertToDouble, null stays null, so a missing value can be told apart from zero.
         return value != null ? Convert.ToDouble(value, CultureInfo.InvariantCulture) : null;
     }

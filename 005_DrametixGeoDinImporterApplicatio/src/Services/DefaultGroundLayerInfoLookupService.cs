@@ -4,6 +4,7 @@
  * the exact description. A layer is looked up through both keys, and anything without a full match
  * yields the empty layer info.
  */
+using System.Diagnostics.CodeAnalysis;
 using Drametix.GeoDin.Importer.Domain.Entities;
 using Drametix.GeoDin.Importer.Domain.Exceptions;
 using Drametix.GeoDin.Importer.Domain.Services;
@@ -27,6 +28,10 @@ public class DefaultGroundLayerInfoLookupService : IGroundLayerInfoLookup<Ground
     {
     }
 
+    /// <summary>
+    /// Sets the index directly, so LookupTable, whose setter would clear it, need not be set.
+    /// </summary>
+    [SetsRequiredMembers]
     public DefaultGroundLayerInfoLookupService(IDictionary<string, IDictionary<string, GDMLLayerInfo>> lookup)
     {
         _lookup.Clear();

@@ -4,8 +4,7 @@
  * in field order, and the Set property and both lookup methods are built on that enumeration, so
  * an entry left out of GetAll is invisible to every lookup. Codes are not unique across entries:
  * several materials share a code with their adjective or another term (Clay and Clayey both use
- * "c"). Methods that expect a single match therefore behave differently from those that only test
- * for presence.
+ * "c"), and a lookup by code gives the first of them in field order.
  */
 namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
 {
@@ -46,11 +45,7 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
         public static readonly GDMLGroundMaterial Claystone = new("cst", "Claystone");
         public static readonly GDMLGroundMaterial Coal = new("coa", "Coal");
         public static readonly GDMLGroundMaterial Coarse = new("co", "coarse");
-        /// <summary>
-        /// Uses "cgl", the same code as Conglomerate further down, so a search by "cgl" finds two
-        /// entries.
-        /// </summary>
-        public static readonly GDMLGroundMaterial CoarseGrained = new("cgl", "coarse-grained");
+        public static readonly GDMLGroundMaterial CoarseGrained = new("cg", "coarse-grained");
         public static readonly GDMLGroundMaterial Cobbles = new("cb", "Cobbles");
         public static readonly GDMLGroundMaterial Conglomerate = new("cgl", "Conglomerate");
         public static readonly GDMLGroundMaterial Coral = new("cor", "Coral");
@@ -81,8 +76,8 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
         public static readonly GDMLGroundMaterial Marble = new("mar", "Marble");
         public static readonly GDMLGroundMaterial Medium = new("me", "medium");
         /// <summary>
-        /// Shares "mg" with MadeGround, so GetByCode("mg") sees two matches and throws, while
-        /// Exists("mg") returns true.
+        /// Shares "mg" with MadeGround, so GetByCode("mg") returns MadeGround, the first of the
+        /// two.
         /// </summary>
         public static readonly GDMLGroundMaterial MediumGrained = new("mg", "medium-grained");
         public static readonly GDMLGroundMaterial MetamorphicRock = new("met", "Metamorphic rock");
@@ -244,8 +239,8 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
             yield return WithGravel;
             yield return WithOrganicFines;
             yield return WithSand;
-            // The sequence ends after 86 entries with no filtering. Each of the six shared codes
-            // (c, g, s, m, mg, cgl) appears twice.
+            // The sequence ends after 86 entries with no filtering. Each of the five shared codes
+            // (c, g, s, m, mg) appears twice.
             yield return WithSilt;
         }
 
@@ -268,10 +263,10 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
             }
 
             // Scans GetAll linearly with ordinal, case-sensitive string equality; it does not
-            // consult Set. Single throws InvalidOperationException when no entry or more than one
-            // entry has the code. For example, "cha" returns Chalk, while "C" matches nothing and
-            // "c" matches both Clay and Clayey, so both of those throw.
-            return GetAll().Single(x => x.Code == code);
+            // consult Set. First throws InvalidOperationException when no entry has the code, and
+            // a shared code gives the first entry. For example, "cha" returns Chalk, "c" returns
+            // Clay, and "C" matches nothing and throws.
+            return GetAll().First(x => x.Code == code);
         }
 
         /// <summary>

@@ -348,11 +348,9 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
                 return null;
             }
 
-            // First throws InvalidOperationException when no material has this code, so an unknown
-            // code for one of the three coded properties ends in an exception, not null. If
-            // several materials share a code, the first in the set's enumeration order is
-            // returned.
-            return types.First(x => x.Code == code);
+            // An unknown code for one of the three coded properties gives null. If several
+            // materials share a code, the first in the set's enumeration order is returned.
+            return types.Where(x => x.Code == code).Select(x => (GDMLGroundMaterial?)x).FirstOrDefault();
         }
 
         /// <summary>
