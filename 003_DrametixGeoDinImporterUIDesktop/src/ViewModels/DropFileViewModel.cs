@@ -115,13 +115,13 @@ public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextComm
 
         Model.SourceFileName = InputFileName;
 
-        // Takes the text after the last dot: C:\data\site.gpj gives gpj, and
-        // ".gpj".EndsWith("gpj") accepts it. A name with no dot, such as borehole, gives the whole
-        // name, and no entry ends with that.
+        // Takes the text after the last dot: C:\data\site.GPJ gives GPJ, which matches ".gpj" in
+        // any letter case, while site.db gives db, which matches no entry. A name with no dot,
+        // such as borehole, gives the whole name, and no entry matches that.
         var extension = InputFileName.GetFullName().Split('.').Last();
 
         bool hasCorrectInputFileExtension = !string.IsNullOrWhiteSpace(extension)
-                                            && _inputFileExtensions.Any(x => x.EndsWith(extension));
+                                            && _inputFileExtensions.Any(x => x.Equals($".{extension}", StringComparison.OrdinalIgnoreCase));
 
         var prevState = HasCorrectInputFileExtension;
         HasCorrectInputFileExtension = hasCorrectInputFileExtension;

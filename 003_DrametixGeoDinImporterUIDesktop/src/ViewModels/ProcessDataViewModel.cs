@@ -93,9 +93,8 @@ public partial class ProcessDataViewModel : WizardViewModel
     {
         // Step 1. Verify the data schema.
         _progressViewModel.Status = "Initializing";
-        // This seeds the estimate in seconds, and each progress report scales it down: 5 at 2%
-        // gives round(4.9) = 5, then at 10% gives round(4.5) = 4 under .NET's round-to-even
-        // default.
+        // This seeds the estimate in seconds, and each progress report scales it down: 5 at 0%
+        // gives 4.9 at 2%, then 4.5 at 10%.
         _progressViewModel.RemainingTime = 5;
         ReportProgress( INITIAL_PERCENTAGE );
 
@@ -118,6 +117,10 @@ public partial class ProcessDataViewModel : WizardViewModel
         // Step 3. Read the data.
         _progressViewModel.Status = "Importing data";
         await ReadDataAsync();
+
+        // A failed read leaves no data source, and OnProcessDataCompleted goes to the error page.
+        if ( Model.DataSource is null )
+            return;
         
         // Step 4. Convert the data.
         _progressViewModel.Status = "Converting data to GeoDinML...";
@@ -131,7 +134,7 @@ public partial class ProcessDataViewModel : WizardViewModel
 
     private void OnProcessDataCompleted()
     {
-        if ( Model.DataVerification.HasValidationErrors )
+        if ( Model.DataVerification.HasValidationErrors || Model.DataSource is null )
         {
             GoToError();
             return;
@@ -184,10 +187,9 @@ public partial class ProcessDataViewModel : WizardViewModel
     {
         var gintDataSource = new GINTDataSourceProviderArguments( Model.SourceFileName.GetFullName(), Model.MappingModel );
         var dataSource = await _gintModelProvider.GetDataSourceAsync( gintDataSource );
-        // On a failed result the model's DataSource is left as it was, and conversion then uses
-        // that value.
-        if ( dataSource.IsSuccess )
-            Model.DataSource = dataSource.Value;
+        // On a failed result the model's DataSource is cleared, so no earlier file's data is
+        // converted.
+        Model.DataSource = dataSource.IsSuccess ? dataSource.Value : null;
     }
     
     private Task ConvertDataAsync()

@@ -24,10 +24,10 @@ public partial class ProgressViewModel : INotifyPropertyChanged
     
     public void UpdateProgress(double percentage)
     {
+        // The estimate shrinks with the share of the work still left since the last report: 10 at
+        // 0% gives 5 at 50%, then 2.5 at 75%; the view shows it rounded.
+        RemainingTime = _remainingTime * ( 100 - percentage ) / ( 100 - _percentage );
         Percentage = percentage;
-        // The new estimate scales the previous one rather than a start value: 10 at 50% gives 5,
-        // then 75% gives round(5 × 0.25) = 1.
-        RemainingTime = Math.Round( _remainingTime * ( 100 - percentage ) / 100, 0 );
     }
     
     public void IncrementProgress(double incrementPercentage)

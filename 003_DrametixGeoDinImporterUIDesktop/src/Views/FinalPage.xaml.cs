@@ -49,9 +49,9 @@ public partial class FinalPage : UserControl {
     }
 
     private void OpenPdfButton_Click(object sender, RoutedEventArgs e) {
-        // The path is resolved against the current working directory. If no viewer can be started,
-        // the error is shown in a message box instead of being thrown.
-        string pdfFilePath = Path.Combine(Directory.GetCurrentDirectory(), "Assets/PDF_tutorial.pdf");
+        // The path is resolved against the application's folder, whatever the working directory.
+        // If no viewer can be started, the error is shown in a message box instead of being thrown.
+        string pdfFilePath = Path.Combine(AppContext.BaseDirectory, "Assets/PDF_tutorial.pdf");
         try {
             ProcessStartInfo info = new ProcessStartInfo(pdfFilePath) { UseShellExecute = true };
             Process.Start(info);

@@ -34,13 +34,13 @@ public abstract class WizardViewModel : ViewModelBase
             CancelTitle,
             MessageButton.YesNoCancel,
             MessageIcon.Question );
-        // Only Yes confirms, while No and Cancel leave the wizard untouched.
+        // Marking the event cancelled stops the caller's default handling, so No and Cancel leave
+        // the wizard untouched, and on Yes the page's Cancel override decides what happens; the
+        // base version does nothing.
+        e.Cancel = true;
         if ( canCancelMessageResult != MessageResult.Yes )
             return;
 
-        // Marking the event cancelled stops the caller's default handling and leaves the page's
-        // Cancel override to decide what happens; the base version does nothing.
-        e.Cancel = true;
         Cancel();
     }
 

@@ -1,10 +1,10 @@
 /*
  * Plays a video that starts only on request, with a controller bar that fades in while the pointer
- * is over the video. Between Play and Pause or Stop, a one-second dispatcher timer copies the
- * element's duration and position into the slider and time text, and slider changes seek the
- * element. Source and Position go straight to the inner MediaElement, and full screen is only an
- * event for the host to handle. _isControllerBarVisible records the last fade requested, so the
- * mouse handlers neither restart nor undo a fade needlessly.
+ * is over the video. Between Play and Pause, Stop, the media's end or unload, a one-second
+ * dispatcher timer copies the element's duration and position into the slider and time text, and
+ * slider changes seek the element. Source and Position go straight to the inner MediaElement, and
+ * full screen is only an event for the host to handle. _isControllerBarVisible records the last
+ * fade requested, so the mouse handlers neither restart nor undo a fade needlessly.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -21,6 +21,7 @@ public partial class MediaPlayer : UserControl
 {
     private DispatcherTimer _timer;
     private bool _isControllerBarVisible;
+    private bool _isTimerUpdate;
 
     public MediaPlayer()
     {
@@ -43,7 +44,9 @@ public partial class MediaPlayer : UserControl
         // and text as they are.
         if (!mediaElement.NaturalDuration.HasTimeSpan) return;
         positionSlider.Maximum = mediaElement.NaturalDuration.TimeSpan.TotalSeconds;
+        _isTimerUpdate = true;
         positionSlider.Value = mediaElement.Position.TotalSeconds;
+        _isTimerUpdate = false;
         // Example: at 75 s of a 200 s clip, the slider gets Maximum 200 and Value 75, and the text
         // reads 01:15 / 03:20.
         timeIndicator.Text = $"{mediaElement.Position:mm\\:ss} / {mediaElement.NaturalDuration.TimeSpan:mm\\:ss}";
@@ -66,9 +69,10 @@ public partial class MediaPlayer : UserControl
 
     private void PositionSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
     {
-        // This runs for user drags and also when the timer or Stop writes to Value, so each of
-        // them seeks the element; the duration check stops seeks before the media has opened.
-        if (mediaElement.NaturalDuration.HasTimeSpan)
+        // This runs for user drags and also when the timer or Stop writes to Value; drags and Stop
+        // seek the element, the timer's own writes do not, and the duration check stops seeks
+        // before the media has opened.
+        if (!_isTimerUpdate && mediaElement.NaturalDuration.HasTimeSpan)
         {
             mediaElement.Position = TimeSpan.FromSeconds(positionSlider.Value);
         }
@@ -255,4 +259,11 @@ public partial class MediaPlayer : UserControl
     {
         Background = new SolidColorBrush(Colors.Transparent);
     }
+
+    /// <summary>
+    /// The timer stops when the media ends or the control unloads; Play starts it again.
+    /// </summary>
+    private void MediaElement_OnMediaEnded(object sender, RoutedEventArgs e) => _timer.Stop();
+
+    private void MediaPlayer_OnUnloaded(object sender, RoutedEventArgs e) => _timer.Stop();
 }
