@@ -24,11 +24,12 @@ public partial class FinalPage : UserControl {
     }
 
     /// <summary>
-    /// The page's player stops and the full-screen window goes on from where it was.
+    /// The page's player stops and the full-screen window goes on from where it was. The player's
+    /// Position only passes values into its element, so the element's own position is read.
     /// </summary>
     private void VideoPlayer_OnRequestFullScreen(object sender, EventArgs e) {
         VideoPlayer.Pause();
-        OpenFullScreenVideoWindow(VideoPlayer.Source, VideoPlayer.Position);
+        OpenFullScreenVideoWindow(VideoPlayer.Source, VideoPlayer.mediaElement.Position);
     }
 
     private void OpenFullScreenVideoWindow(Uri videoSource, TimeSpan position) {

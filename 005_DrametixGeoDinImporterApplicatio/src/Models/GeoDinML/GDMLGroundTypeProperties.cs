@@ -350,7 +350,7 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
 
             // An unknown code for one of the three coded properties gives null. If several
             // materials share a code, the first in the set's enumeration order is returned.
-            return types.Where(x => x.Code == code).Select(x => (GDMLGroundMaterial?)x).FirstOrDefault();
+            return types.Where(x => x.Code == code).Cast<GDMLGroundMaterial?>().FirstOrDefault();
         }
 
         /// <summary>
