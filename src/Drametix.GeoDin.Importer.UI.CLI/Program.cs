@@ -7,13 +7,13 @@
  * or the Result error to the console.
  */
 using System.CommandLine;
+using System.CommandLine.NamingConventionBinder;
 using CSharpFunctionalExtensions;
 using Drametix.GeoDin.Importer.Application;
 using Drametix.GeoDin.Importer.Application.Features.Commands.ConvertGINTtoGDML;
 using Drametix.GeoDin.Importer.Application.Features.Commands.ExtractGINT;
 using Drametix.GeoDin.Importer.Application.Features.Commands.ExtractMapping;
 using Drametix.GeoDin.Importer.Application.Mappings;
-using Drametix.GeoDin.Importer.Domain.ValueObjects;
 using Drametix.GeoDin.Importer.Infrastructure;
 using Drametix.GeoDin.Importer.Infrastructure.Extensions;
 using Microsoft.Extensions.Configuration;
@@ -48,7 +48,7 @@ internal class Program
 		};
 		// NamingConventionBinder matches option names to lambda parameter names, so "--input"
 		// binds to input and "--output" to output; an omitted optional option arrives as null.
-		dumpCommand.Handler = System.CommandLine.NamingConventionBinder.CommandHandler.Create<string, string>(async (input, output) =>
+		dumpCommand.Handler = CommandHandler.Create<string, string>(async (input, output) =>
 		{
 			await ExportGINTToJson(serviceProvider, input, output);
 		});
@@ -63,7 +63,7 @@ internal class Program
 
 		// The first parameter is named "_", which matches no option on this command, so it always
 		// receives its default and only output is used.
-		extractCommand.Handler = System.CommandLine.NamingConventionBinder.CommandHandler.Create<string, string>(async (_, output) =>
+		extractCommand.Handler = CommandHandler.Create<string, string>(async (_, output) =>
 		{
 			await ExportMappingToJson(serviceProvider, output);
 		});
@@ -99,7 +99,7 @@ internal class Program
 		
 		// Only input, output and map are bound here; the parameter names must match the option
 		// names for the binding to work.
-		convertToGDMLCommand.Handler = System.CommandLine.NamingConventionBinder.CommandHandler.Create<string, string, string>(async (input, output, map) =>
+		convertToGDMLCommand.Handler = CommandHandler.Create<string, string, string>(async (input, output, map) =>
 		{
 			await ConvertGINTToGDML(serviceProvider, input, output, map);
 		});
@@ -140,11 +140,11 @@ internal class Program
 
 		if (!result.IsSuccess)
 		{
-			System.Console.WriteLine(result.Error);
+			Console.WriteLine(result.Error);
 		}
 		else
 		{
-			System.Console.WriteLine();
+			Console.WriteLine();
 		}
 	}
 	
@@ -154,7 +154,7 @@ internal class Program
 		// Falls back to "mapping.json" in the current directory when no output name was given.
 		var result = await handler(new ExtractGINTMappingCommand(output ?? "mapping.json", GINTDataMappingModel.Default), CancellationToken.None);
 		
-		System.Console.WriteLine(result.IsSuccess ? $"Done! A sample mapping was written to file: {result.Value.FullName}" : result.Error);
+		Console.WriteLine(result.IsSuccess ? $"Done! A sample mapping was written to file: {result.Value.FullName}" : result.Error);
 	}
 
 	private static async Task ConvertGINTToGDML(IServiceProvider serviceProvider, string input, string output = null, string? mappingFile = null)
@@ -166,24 +166,24 @@ internal class Program
 
 		if (result.IsSuccess)
 		{
-			System.Console.WriteLine("Done! The converted output is written to file:");
+			Console.WriteLine("Done! The converted output is written to file:");
 			// GetFullPath turns a relative result path into an absolute one for display.
-			System.Console.WriteLine("{0}", Path.GetFullPath(result.Value.FullName));
+			Console.WriteLine("{0}", Path.GetFullPath(result.Value.FullName));
 			return;
 		}
 		
 		ShowErrorMessage(result);
 	}
 	
-	private static void ShowErrorMessage(CSharpFunctionalExtensions.Result<FileInfo> result)
+	private static void ShowErrorMessage(Result<FileInfo> result)
 	{
 		// The current color is saved so it can be restored after the red error text and later
 		// console output keeps its usual color.
-		var foregroundColor = System.Console.ForegroundColor;
+		var foregroundColor = Console.ForegroundColor;
 
-		System.Console.ForegroundColor = ConsoleColor.Red;
-		System.Console.WriteLine(result.Error);
+		Console.ForegroundColor = ConsoleColor.Red;
+		Console.WriteLine(result.Error);
 
-		System.Console.ForegroundColor = foregroundColor;
+		Console.ForegroundColor = foregroundColor;
 	}
 }
