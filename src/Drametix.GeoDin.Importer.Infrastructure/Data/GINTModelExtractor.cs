@@ -173,16 +173,16 @@ public partial class GINTModelExtractor : IGINTModelExtractor, IDataVerifier, ID
                     entity.Properties.Add (new GMetaProperty (columnName, GetDataType (dataType!), GetClrType (dataType!), false, null, isNullable));
                     hasObjects = true;
 
-                    var val = reader [columnName];
+                    var value = reader [columnName];
 
                     // DBNull and blank or whitespace text are both stored as null.
-                    if (val is DBNull || string.IsNullOrWhiteSpace (val.ToString ()))
+                    if (value is DBNull || string.IsNullOrWhiteSpace (value.ToString ()))
                     {
                         obj.Add (columnName, null);
                     }
                     else
                     {
-                        obj.Add (columnName, val);
+                        obj.Add (columnName, value);
                     }
                 }
 

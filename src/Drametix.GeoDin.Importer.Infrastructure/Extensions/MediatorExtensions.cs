@@ -25,7 +25,6 @@ public static class MediatorExtensions
             // request. The scope is disposed only after the response has been awaited.
             await using var scope = serviceProvider.CreateAsyncScope ();
             var mediator = scope.ServiceProvider.GetRequiredService<IMediator> ();
-            var response = await mediator.Send (request, token);
-            return response;
+            return await mediator.Send (request, token);
         };
 }

@@ -112,7 +112,7 @@ public class FileSystem : IFileSystem
     private static JsonSerializerOptions CreateJsonSerializerOptions ()
     {
         // A fresh copy of the default options is built on every call.
-        var options = new JsonSerializerOptions (JsonSerializerOptions.Default)
+        return new JsonSerializerOptions (JsonSerializerOptions.Default)
         {
             WriteIndented = true,
             Converters =
@@ -121,7 +121,5 @@ public class FileSystem : IFileSystem
                 new DictionaryMappingElementConverter ()
             },
         };
-
-        return options;
     }
 }

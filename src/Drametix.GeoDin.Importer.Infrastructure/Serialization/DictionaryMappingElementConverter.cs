@@ -26,10 +26,10 @@ public class DictionaryMappingElementConverter : JsonConverter<Dictionary<Mappin
                     // MappingElement.
                     var key = JsonSerializer.Deserialize<MappingElement>(reader.GetString()!, options);
                     reader.Read ();
-                    var arrValue = JsonSerializer.Deserialize<HashSet<MappingElement>>(ref reader, options);
+                    var elements = JsonSerializer.Deserialize<HashSet<MappingElement>>(ref reader, options);
 
                     // A repeated key overwrites the earlier entry.
-                    dictionary[key!] = arrValue!;
+                    dictionary[key!] = elements!;
                 }
             }
         }
