@@ -82,8 +82,7 @@ public sealed class Lithology
     {
         // Copies the soil's fields into a new Soil, so the layer never shares the passed instance.
         // A missing end gives a zero-thickness layer, e.g. start 3.0 becomes 3.0 to 3.0.
-        var layer = GroundLayer.Create(soil.Name, soil.Code, depthStart, depthEnd ?? depthStart, soil.Description, soil.Remarks);
-        return layer;
+        return GroundLayer.Create(soil.Name, soil.Code, depthStart, depthEnd ?? depthStart, soil.Description, soil.Remarks);
     }
 
 

@@ -87,7 +87,7 @@ public sealed class Location
     /// </summary>
     public Sample CreateNewSample(double recoveryStart, double? recoveryEnd, double recoveredLength, SampleID? id = null)
     {
-        return Entities.Sample.New(this, recoveryStart, recoveryEnd, recoveredLength, id);
+        return Sample.New(this, recoveryStart, recoveryEnd, recoveredLength, id);
     }
 
     public Sample AddNewSample(double recoveryStart, double recoveryEnd, double recoveredLength, SampleID? id = null)
@@ -102,7 +102,7 @@ public sealed class Location
     {
         // Throws on overlap rather than returning false. False means this same sample instance is
         // already in the set.
-        if (!CanAddGroundLayer(sample))
+        if (!CanAddSample(sample))
             throw new DomainException("Can't add sample. The recovery boundaries are overlapping with one or more samples in the current profile.");
 
         return _samples.Add(sample);
@@ -117,11 +117,11 @@ public sealed class Location
     /// Same touching-is-allowed rule as for layers: with 1.0–2.0 stored, 2.0–2.5 is accepted and
     /// 1.8–2.5 is rejected. Every range passes when the check is off.
     /// </summary>
-    public bool CanAddGroundLayer(Sample value)
+    public bool CanAddSample(Sample value)
     {
         return !CheckForOverlappingSamples ||
-               _samples.All(layer =>
-                   value.RecoveryFrom >= layer.RecoveryTo || value.RecoveryTo <= layer.RecoveryFrom);
+               _samples.All(sample =>
+                   value.RecoveryFrom >= sample.RecoveryTo || value.RecoveryTo <= sample.RecoveryFrom);
     }
 
     public bool IsProfileValid()
@@ -235,7 +235,7 @@ public sealed class Location
         CPTAsciiFileName = asciiFileName;
         CPTAsciiFilesPath = asciiFilesPath;
         CPTProcessedFilesPath = processedFilesPath;
-        CPTRatio = ratio ?? default!;
+        CPTRatio = ratio ?? default;
 
         return this;
     }

@@ -82,7 +82,7 @@ public sealed class Project
     public Location CreateNewLocation(LocationID id, string shortName, string? longName = null)
     {
         // LongName defaults to ShortName. The new location is not added to this project.
-        var location = new Location
+        return new Location
         {
             ID = id,
             ShortName = shortName,
@@ -90,8 +90,6 @@ public sealed class Project
             Project = this
         }
         .SetLithology(Lithology.CreateEmpty());
-
-        return location;
     }
 
     public Location AddNewLocation(string shortName)
