@@ -256,24 +256,24 @@ public class GDMLSampleProperties : IPropertyMap, IPropertyGetValue<Sample>
     /// Resolves a free-text test method to a test-type code in three steps and stops at the first
     /// that succeeds.
     /// </summary>
-    string GetBestMatchingValueOrDefault(string fieldName, string? val)
+    string GetBestMatchingValueOrDefault(string fieldName, string? value)
     {
         // A blank or missing method goes straight to the default code, LS.
-        if (string.IsNullOrWhiteSpace(val))
+        if (string.IsNullOrWhiteSpace(value))
         {
             return GetDefaultValue(fieldName);
         }
 
         // An exact entry in the configured TEST_TYPE_G1TESTT table wins over fuzzy matching; the
         // table is read by key, so it must be present in FieldValueLookup.
-        if (Map.FieldValueLookup["TEST_TYPE_G1TESTT"].TryGetValue(val, out string? newValue))
+        if (Map.FieldValueLookup["TEST_TYPE_G1TESTT"].TryGetValue(value, out string? newValue))
         {
             return newValue;
         }
 
         // With no exact entry, GDMLSampleTestType picks the closest known test type; when it finds
         // none, the result falls back to LS.
-        var bestMatch = GDMLSampleTestType.FindBestMatch(val);
+        var bestMatch = GDMLSampleTestType.FindBestMatch(value);
         return bestMatch?.Code ?? GetDefaultValue(fieldName);
     }
 

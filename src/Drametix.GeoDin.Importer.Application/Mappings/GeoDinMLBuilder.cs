@@ -64,22 +64,22 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
         /// for each location, and LocationType and LocationTypeVersion onto newly created location
         /// objects.
         /// </summary>
-        public string DatabaseVersion { get; init; } = "1.0";
-        public string ClassVersion { get; init; } = "1.0";
-        public string DescriptionTypeMacro { get; init; } = "ASTMENGLISH";
-        public byte StandardReferenceID { get; init; } = 6;
-        public string SerializationFormat { get; init; } = "XML";
-        public string LocationTypeVersion { get; init; } = "9.6.0";
-        public string LocationType { get; init; } = "G1BORLOG";
-        public string EmbeddedCode { get; init; } = "no";
-        public byte ObjectDescriptionID { get; init; } = 6;
-        public byte LayerDataID { get; init; } = 2;
-        public byte LayersID { get; init; } = 1;
-        public byte BoreholesID { get; init; } = 1;
-        public byte DescriptionID { get; init; } = 2;
-        public byte GroundTypesID { get; init; } = 2;
-        public byte SubLayerID { get; init; } = 5;
-        public byte PropertiesID { get; init; } = 2;
+        public string DatabaseVersion { get; init; } = GDMLCommon.DB_VERSION;
+        public string ClassVersion { get; init; } = GDMLGroundInvariants.CLASS_VERSION;
+        public string DescriptionTypeMacro { get; init; } = GDMLDescriptionTypes.ASTMENGLISH;
+        public byte StandardReferenceID { get; init; } = GDMLGroundInvariants.STANDARD_REFERENCE_ID;
+        public string SerializationFormat { get; init; } = GDMLCommon.XML_SERIALIZATION_FORMAT;
+        public string LocationTypeVersion { get; init; } = GDMLGroundInvariants.LOCATION_TYPE_VERSION;
+        public string LocationType { get; init; } = GDMLGroundInvariants.LOCATION_TYPE;
+        public string EmbeddedCode { get; init; } = GDMLGroundInvariants.EMBEDDED_CODE;
+        public byte ObjectDescriptionID { get; init; } = GDMLGroundInvariants.OBJECT_GROUND_DESCRIPTION_ID;
+        public byte LayerDataID { get; init; } = GDMLGroundInvariants.UGL_LAYER_DATA_ID;
+        public byte LayersID { get; init; } = GDMLGroundInvariants.UGL_LAYERS_ID;
+        public byte BoreholesID { get; init; } = GDMLGroundInvariants.UGL_BORE_HOLES_ID;
+        public byte DescriptionID { get; init; } = GDMLGroundInvariants.UGL_DESCRIPTION_ID;
+        public byte GroundTypesID { get; init; } = GDMLGroundInvariants.UGL_GROUND_TYPES_ID;
+        public byte SubLayerID { get; init; } = GDMLGroundInvariants.UGL_SUB_LAYER_ID;
+        public byte PropertiesID { get; init; } = GDMLGroundInvariants.UGL_PROPERTIES_ID;
 
         public required IMappingModel Map
         {
@@ -221,7 +221,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
                                              Sample values,
                                              Project project)
         {
-            var fields = _propertyMap.GetFieldsFor("G1SAMPLE");
+            var fields = _propertyMap.GetFieldsFor(GDMLLocationElements.G1SAMPLE);
             foreach (var field in fields)
             {
                 // Only mapped or required fields are written, but conversion is checked for every
@@ -376,9 +376,9 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
             var propertyElement = result.UGL_Description.UGL_GroundTypes.UGL_GroundType.UGL_Properties.UGL_Property;
 
             // The ground type is resolved by its ID to choose the property set that belongs to it.
-            var matchingGTProperty = GDMLGroundType.GetByID(layerInfo.GDMLGroundType.ID);
+            var groundType = GDMLGroundType.GetByID(layerInfo.GDMLGroundType.ID);
 
-            var propertySet = GDMLGroundTypeProperties.GetPropertySetFor(matchingGTProperty);
+            var propertySet = GDMLGroundTypeProperties.GetPropertySetFor(groundType);
 
             // CreateGDMLLayer leaves at most one property in the list, so this selects each set
             // entry whose ID differs from that property: with an existing property of ID 3 and a
@@ -414,7 +414,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
             var description = groundLayer.Soil.Description ?? groundLayer.Soil.Remarks ?? groundLayer.Soil.Code;
             if (string.IsNullOrWhiteSpace(description))
             {
-                description = "No description";
+                description = GDMLGroundType.NO_DESCRIPTION;
             }
 
             return description;
@@ -473,7 +473,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
                 _product.GeODinProjects.Add(project);
             }
 
-            var fields = _propertyMap.GetFieldsFor("GeODinProject_GeneralData");
+            var fields = _propertyMap.GetFieldsFor(GDMLProjectElements.PROJECT_GENERAL);
             foreach (var field in fields)
             {
                 // Projects get only their required fields; mapped but optional project fields are
@@ -532,7 +532,7 @@ namespace Drametix.GeoDin.Importer.Application.Mappings
 
         private void SetLocationValues(Location values, GeODinDatabaseGeODinProjectGeODinObject projectObject)
         {
-            var fields = _propertyMap.GetFieldsFor("G1GENINF");
+            var fields = _propertyMap.GetFieldsFor(GDMLLocationElements.G1GENINF);
             foreach (var field in fields)
             {
                 // Location fields come from the G1GENINF section: mapped or required ones are

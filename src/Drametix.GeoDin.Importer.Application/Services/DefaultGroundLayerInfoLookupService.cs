@@ -80,24 +80,24 @@ public class DefaultGroundLayerInfoLookupService : IGroundLayerInfoLookup<Ground
         }
     }
 
-    public void AddLookupItem(string key1, string key2, GDMLLayerInfo layerInfo)
+    public void AddLookupItem(string materialGraphic, string materialDescription, GDMLLayerInfo layerInfo)
     {
-        var lowerCaseKey = key1.ToLower();
+        var lowerCaseKey = materialGraphic.ToLower();
         if (!_lookup.TryGetValue(lowerCaseKey, out var group))
         {
             group = new Dictionary<string, GDMLLayerInfo>();
             _lookup.Add(lowerCaseKey, group);
         }
 
-        if (!group.TryGetValue(key2, out var existing))
+        if (!group.TryGetValue(materialDescription, out var existing))
         {
-            group.Add(key2, layerInfo);
+            group.Add(materialDescription, layerInfo);
             return;
         }
 
         // A second row with the same graphic, ignoring case, and the same description throws and
         // stops the whole table load.
-        throw ConflictException.Create(key2, existing.GDMLGroundMaterial?.Name ?? string.Empty);
+        throw ConflictException.Create(materialDescription, existing.GDMLGroundMaterial?.Name ?? string.Empty);
     }
 
     /// <summary>

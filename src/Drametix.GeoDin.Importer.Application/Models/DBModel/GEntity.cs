@@ -30,8 +30,6 @@ public class GEntity
         _objects.Add(obj);
         OnObjectAdded?.Invoke(obj);
     }
-
-    int count = 1;
 }
 
 /// <summary>

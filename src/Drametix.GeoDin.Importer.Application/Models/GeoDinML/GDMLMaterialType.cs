@@ -7,13 +7,13 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML;
 public record struct GDMLMaterialType(string Code, string Name)
 {
     public static readonly GDMLMaterialType PrincipalSoilType = new("ASTMPSTY", "Principal Soil Type");
-    public static readonly GDMLMaterialType SecundarySoilType = new("ASTMSSTY", "Secundary Soil Type");
+    public static readonly GDMLMaterialType SecondarySoilType = new("ASTMSSTY", "Secundary Soil Type");
     public static readonly GDMLMaterialType PrincipalRockType = new("ASTMPRTY", "Principal Rock Type");
 
     public static IEnumerable<GDMLMaterialType> GetAll()
     {
         yield return PrincipalSoilType;
-        yield return SecundarySoilType;
+        yield return SecondarySoilType;
         yield return PrincipalRockType;
     }
 
