@@ -9,6 +9,6 @@ namespace Drametix.GeoDin.Importer.UI.Desktop;
 public partial class MainWindow : ThemedWindow {
     public MainWindow() {
         InitializeComponent();
-        SideBarColumn.Width = new(181);
+        SideBarColumn.Width = new(Invariants.Default.SIDE_BAR_WIDTH);
     }
 }

@@ -20,8 +20,8 @@ public class Default
     public const string PROGRESS_BAR_COLOR = "#3E9BD5";
     
     /// <summary>
-    /// ProcessDataViewModel writes its own status literals, so editing these does not change its
-    /// text, and its verifying and converting texts end in an ellipsis that these lack.
+    /// ProcessDataViewModel shows the initializing and importing texts; its verifying and
+    /// converting texts end in an ellipsis that these lack, so it writes those itself.
     /// </summary>
     public const string STATUS_INITIALIZING = "Initializing";
     public const string LOADING_STATUS_VERIFYING = "Verifying data schema";
@@ -31,7 +31,7 @@ public class Default
     public const string GEODINML_EXTENSION = ".geodinml";
     public const string GINT_EXTENSION = ".gpj";
     public const string ACCESS_EXTENSION = ".accdb";
-    public const string SQL_EXTENSION = ".mdb";
+    public const string MDB_EXTENSION = ".mdb";
     
     public const string ASTM = "ASTM D2487";
 
@@ -42,16 +42,15 @@ public class Default
     public const string FILE_FILTER = "gINT DB Files (*.gpj)|*.gpj|SQL Files (.mdb)|*.mdb|Access DB Files (.accdb)|*.accdb";
 
     /// <summary>
-    /// These brushes parse hex literals that repeat the constants above, so a colour change has to
-    /// be made in both places, and each instance is shared by every user of the property.
+    /// Each instance is shared by every user of the property.
     /// </summary>
-    public static SolidColorBrush DefaultColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#BCBCBC"));
+    public static SolidColorBrush DefaultColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString(BACKGROUND_COLOR_GRAY_BUTTON));
 
-    public static SolidColorBrush ErrorColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#F91C1C"));
+    public static SolidColorBrush ErrorColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString(TEXT_COLOR_ERROR));
 
-    public static SolidColorBrush GreenButtonColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#A1C057"));
+    public static SolidColorBrush GreenButtonColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString(BACKGROUND_COLOR_GREEN_BUTTON));
 
-    public static SolidColorBrush GreenTextColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#06B025"));
+    public static SolidColorBrush GreenTextColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString(TEXT_COLOR_GREEN));
     
-    public static SolidColorBrush ProgressBarColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#3E9BD5"));
+    public static SolidColorBrush ProgressBarColor { get; } = new SolidColorBrush((Color)ColorConverter.ConvertFromString(PROGRESS_BAR_COLOR));
 }

@@ -22,7 +22,7 @@ public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextComm
         get { return GetService<IOpenFileDialogService>() ?? throw new InvalidOperationException(); }
     }
 
-    private void MainViewModel_PropertyChanged(object? sender, PropertyChangedEventArgs e)
+    private void DropFileViewModel_PropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
         if (e.PropertyName != nameof(HasCorrectInputFileExtension))
         {
@@ -31,14 +31,14 @@ public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextComm
 
         if (!HasCorrectInputFileExtension)
         {
-            OpenFileBackgroundColor = "#F6DEDF";
-            OpenFileForegroundColor = "#F91C1C";
+            OpenFileBackgroundColor = Invariants.Default.BACKGROUND_COLOR_ERROR;
+            OpenFileForegroundColor = Invariants.Default.TEXT_COLOR_ERROR;
             ShowNext = false;
         }
         else
         {
-            OpenFileBackgroundColor = "#F0F0F0";
-            OpenFileForegroundColor = "#010305";
+            OpenFileBackgroundColor = Invariants.Default.BACKGROUND_COLOR_NORMAL;
+            OpenFileForegroundColor = Invariants.Default.TEXT_COLOR_NORMAL;
             // A valid file moves on here without any Next click, so ShowNext is only ever set to
             // false in this class.
             NavigateTo("ProcessDataPage");
@@ -47,13 +47,13 @@ public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextComm
 
     [GenerateProperty] private string _title = "Select a gINT database input file";
 
-    [GenerateProperty] private string _openFileBackgroundColor = "#F0F0F0";
+    [GenerateProperty] private string _openFileBackgroundColor = Invariants.Default.BACKGROUND_COLOR_NORMAL;
 
-    [GenerateProperty] private string _openFileForegroundColor = "#010305";
+    [GenerateProperty] private string _openFileForegroundColor = Invariants.Default.TEXT_COLOR_NORMAL;
 
     [GenerateProperty] private string _openFileText = "Must be .mdb, .gpj or .accdb format.";
 
-    private readonly string[] _inputFileExtensions = [".gpj", ".accdb", ".mdb"];
+    private readonly string[] _inputFileExtensions = [Invariants.Default.GINT_EXTENSION, Invariants.Default.ACCESS_EXTENSION, Invariants.Default.MDB_EXTENSION];
 
     /// <summary>
     /// FilterIndex is one-based, so 1 preselects the first filter entry, the .gpj files.
@@ -68,7 +68,7 @@ public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextComm
 
     public DropFileViewModel()
     {
-        PropertyChanged += MainViewModel_PropertyChanged;
+        PropertyChanged += DropFileViewModel_PropertyChanged;
 
         ShowCancel = false;
         ShowNext = false;
@@ -104,14 +104,14 @@ public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextComm
     public void OnFilesDropped(string[] files)
     {
         // Only the first dropped path is used, and an empty drop changes nothing.
-        var fname = files.FirstOrDefault();
+        var fileName = files.FirstOrDefault();
 
-        if (fname is null)
+        if (fileName is null)
         {
             return;
         }
 
-        InputFileName = new FileInfoWrapper(new FileInfo(fname));
+        InputFileName = new FileInfoWrapper(new FileInfo(fileName));
 
         Model.SourceFileName = InputFileName;
 
@@ -131,7 +131,7 @@ public partial class DropFileViewModel : WizardViewModel, ISupportWizardNextComm
 
     public void OpenInputFile()
     {
-        OpenFileDialogService.Filter = "gINT DB Files (*.gpj)|*.gpj|SQL Files (.mdb)|*.mdb|Access DB Files (.accdb)|*.accdb";
+        OpenFileDialogService.Filter = Invariants.Default.FILE_FILTER;
         OpenFileDialogService.FilterIndex = _filterIndex;
 
         _dialogResult = OpenFileDialogService.ShowDialog();

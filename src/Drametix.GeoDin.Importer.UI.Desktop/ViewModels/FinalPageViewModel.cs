@@ -34,7 +34,7 @@ public partial class FinalPageViewModel : WizardViewModel, ISupportWizardFinishC
         ParentViewModel.BackButtonText = "Convert another database";
         // Builds the brush from a hex string, while the other pages use the shared Invariants
         // colours.
-        ParentViewModel.BackButtonBackgroundColor = new System.Windows.Media.SolidColorBrush((System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString("#A1C057"));
+        ParentViewModel.BackButtonBackgroundColor = Invariants.Default.GreenButtonColor;
     }
 
     public void OnFinish(CancelEventArgs e)

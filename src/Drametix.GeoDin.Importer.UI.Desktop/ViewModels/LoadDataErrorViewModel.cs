@@ -30,7 +30,7 @@ public partial class LoadDataErrorViewModel : WizardViewModel
 
         if (this.IsInDesignMode())
         {
-            SourceFileName = $"Some_Example_file.mdb";
+            SourceFileName = "Some_Example_file.mdb";
 
             ValidationErrors = new Dictionary<string, Dictionary<string, bool>>()
             {

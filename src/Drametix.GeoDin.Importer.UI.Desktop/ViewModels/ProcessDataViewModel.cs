@@ -92,7 +92,7 @@ public partial class ProcessDataViewModel : WizardViewModel
     private async Task ProcessDataAsync()
     {
         // Step 1. Verify the data schema.
-        _progressViewModel.Status = "Initializing";
+        _progressViewModel.Status = Invariants.Default.STATUS_INITIALIZING;
         // This seeds the estimate in seconds, and each progress report scales it down: 5 at 0%
         // gives 4.9 at 2%, then 4.5 at 10%.
         _progressViewModel.RemainingTime = 5;
@@ -115,7 +115,7 @@ public partial class ProcessDataViewModel : WizardViewModel
         InitializeProgress();
 
         // Step 3. Read the data.
-        _progressViewModel.Status = "Importing data";
+        _progressViewModel.Status = Invariants.Default.LOADING_STATUS_IMPORTING;
         await ReadDataAsync();
 
         // A failed read leaves no data source, and OnProcessDataCompleted goes to the error page.

@@ -18,7 +18,7 @@ public partial class SaveDataViewModel : WizardViewModel, ISupportWizardCancelCo
     #region Private fields
 
     private readonly IFileSystem _fileSystem;
-    private readonly string _outputFileExtension = ".geodinml";
+    private readonly string _outputFileExtension = Invariants.Default.GEODINML_EXTENSION;
 
     [GenerateProperty]
     IFileInfo? _outputFileName = null;

@@ -51,11 +51,11 @@ public partial class HyperlinkControl : UserControl
         // AbsoluteUri needs NavigationUri to be set and absolute; UseShellExecute hands the string
         // to the shell, which opens it with its default handler rather than treating it as an
         // executable path.
-        var sInfo = new ProcessStartInfo(NavigationUri.AbsoluteUri)
+        var startInfo = new ProcessStartInfo(NavigationUri.AbsoluteUri)
         {
             UseShellExecute = true,
         };
-        Process.Start(sInfo);
+        Process.Start(startInfo);
         // Marking the event handled stops the hyperlink from also trying its own navigation.
         e.Handled = true;
     }

@@ -13,7 +13,7 @@ public partial class SideBar : UserControl
     public SideBar()
     {
         InitializeComponent();
-        Width = 181;
-        MaxWidth = 181;
+        Width = Invariants.Default.SIDE_BAR_WIDTH;
+        MaxWidth = Invariants.Default.SIDE_BAR_WIDTH;
     }
 }
