@@ -343,14 +343,14 @@ namespace Drametix.GeoDin.Importer.Application.Models.GeoDinML
                 return null;
             }
 
-            if (!SoilDescriptions.TryGetValue(property, out var types))
+            if (!SoilDescriptions.TryGetValue(property, out var materials))
             {
                 return null;
             }
 
             // An unknown code for one of the three coded properties gives null. If several
             // materials share a code, the first in the set's enumeration order is returned.
-            return types.Where(x => x.Code == code).Cast<GDMLGroundMaterial?>().FirstOrDefault();
+            return materials.Where(x => x.Code == code).Cast<GDMLGroundMaterial?>().FirstOrDefault();
         }
 
         /// <summary>
